@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Linq;
+using System.Runtime.InteropServices;
+using Jigfdt.Fdt100;
+
+namespace DTGFDTManagerNet
+{
+    public partial class DTGFDTCollection : IFdtChannelCollection, IEnumerable
+    {
+        public DTGFDTCollection() { channlEnum = new ChannelEnum(); }
+
+        public void AddChannel(IFdtChannel objChannel, string channelName)
+        {
+            channlEnum.AddChannelItems(objChannel, channelName);
+        }
+
+        int IFdtChannelCollection.Count
+        {
+            get
+            {
+                return channlEnum.objDicChannel.Count;
+            }
+        }
+
+        IFdtChannel IFdtChannelCollection.get_Item(ref Object pvarIndex)
+        {
+            try
+            {
+                string name;
+
+                // A key containing an underscore is matched as a full channel name; anything else
+                // is read as a 1-based position, so 1 maps to strNames[0].
+                if (pvarIndex.ToString().Contains("_"))
+                {
+                    foreach (string key in channlEnum.objDicChannel.Keys)
+                    {
+                        if (key.Equals(pvarIndex.ToString()))
+                        {
+                            return channlEnum.objDicChannel[key];
+                        }
+                    }
+                }
+                else
+                {
+                    name = channlEnum.strNames[Convert.ToInt32(pvarIndex) - 1];
+                    return channlEnum.objDicChannel[name];
+                }
+                // A name with an underscore that matches no key ends here with null.
+                return null;
+            }
+            catch (Exception)
+            {
+                // A non-numeric index, a position out of range or a null index all surface here as
+                // null rather than an error.
+                return null;
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return channlEnum;
+        }
+
+        /// <summary>
+        /// DISPID_NEWENUM (-4) lets COM clients enumerate the collection with For Each.
+        /// </summary>
+        [DispId(-4)]
+        public IEnumerator GetEnumerator()
+        {
+            return channlEnum;
+        }
+    }
+    
+}
