@@ -9,6 +9,8 @@ namespace DTGFDTManagerNet
 {
     public partial class DTGFDTCollection : IFdtChannelCollection, IEnumerable
     {
+        private ChannelEnum channlEnum;
+
         public DTGFDTCollection() { channlEnum = new ChannelEnum(); }
 
         public void AddChannel(IFdtChannel objChannel, string channelName)
