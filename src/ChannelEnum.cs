@@ -21,17 +21,9 @@ namespace DTGFDTManagerNet
             get { return objDicChannel[strNames[position]]; }
         }
 
-        /// <summary>
-        /// Past the last channel it goes back to the start, so the next For Each lists them all again.
-        /// </summary>
         public bool MoveNext()
         {
-            if (++position < strNames.Count)
-            {
-                return true;
-            }
-            Reset();
-            return false;
+            return ++position < strNames.Count;
         }
 
         public void Reset()

@@ -62,7 +62,7 @@ namespace DTGFDTManagerNet
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return channlEnum;
+            return GetEnumerator();
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace DTGFDTManagerNet
         [DispId(-4)]
         public IEnumerator GetEnumerator()
         {
-            return channlEnum;
+            return new ChannelEnum { objDicChannel = channlEnum.objDicChannel, strNames = channlEnum.strNames };
         }
     }
     

@@ -43,7 +43,8 @@ public class DTGFDTCollectionTests
     public void ForEachListsChannelsInOrderAddedEveryTime()
     {
         var collection = Collection();
+        Assert.Same(TI, collection.Cast<Channel>().First());
         Assert.Equal(new[] { TI, PT, FV }, collection.Cast<Channel>().ToList());
-        Assert.Equal(new[] { TI, PT, FV }, collection.Cast<Channel>().ToList());
+        Assert.Equal(9, collection.Cast<Channel>().SelectMany(_ => collection.Cast<Channel>()).Take(10).Count());
     }
 }
