@@ -9,20 +9,20 @@ namespace DTGFDTManagerNet
 {
     public partial class DTGFDTCollection : IFdtChannelCollection, IEnumerable
     {
-        private ChannelEnum channlEnum;
+        private ChannelEnum channelEnum;
 
-        public DTGFDTCollection() { channlEnum = new ChannelEnum(); }
+        public DTGFDTCollection() { channelEnum = new ChannelEnum(); }
 
         public void AddChannel(IFdtChannel objChannel, string channelName)
         {
-            channlEnum.AddChannelItems(objChannel, channelName);
+            channelEnum.AddChannelItems(objChannel, channelName);
         }
 
         int IFdtChannelCollection.Count
         {
             get
             {
-                return channlEnum.objDicChannel.Count;
+                return channelEnum.objDicChannel.Count;
             }
         }
 
@@ -36,18 +36,18 @@ namespace DTGFDTManagerNet
                 // is read as a 1-based position, so 1 maps to strNames[0].
                 if (pvarIndex.ToString().Contains("_"))
                 {
-                    foreach (string key in channlEnum.objDicChannel.Keys)
+                    foreach (string key in channelEnum.objDicChannel.Keys)
                     {
                         if (key.Equals(pvarIndex.ToString()))
                         {
-                            return channlEnum.objDicChannel[key];
+                            return channelEnum.objDicChannel[key];
                         }
                     }
                 }
                 else
                 {
-                    name = channlEnum.strNames[Convert.ToInt32(pvarIndex) - 1];
-                    return channlEnum.objDicChannel[name];
+                    name = channelEnum.strNames[Convert.ToInt32(pvarIndex) - 1];
+                    return channelEnum.objDicChannel[name];
                 }
                 // A name with an underscore that matches no key ends here with null.
                 return null;
@@ -71,7 +71,7 @@ namespace DTGFDTManagerNet
         [DispId(-4)]
         public IEnumerator GetEnumerator()
         {
-            return new ChannelEnum { objDicChannel = channlEnum.objDicChannel, strNames = channlEnum.strNames };
+            return new ChannelEnum { objDicChannel = channelEnum.objDicChannel, strNames = channelEnum.strNames };
         }
     }
     
